@@ -11,7 +11,6 @@ namespace ActionTree
     {
     }
 
-    [Serializable]
     public class IntValue : IComponent
     {
         public int value;
