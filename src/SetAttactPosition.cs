@@ -6,12 +6,12 @@ namespace Demo
     public sealed class SetAttactPosition : ATree
     {
         private GameObjectProxy go;
-        private Position ue;
+        private Position position;
 
         public override void Do()
         {
             // Places the effect at the stored position. This step always succeeds.
-            go.target.transform.position = ue.value;
+            go.target.transform.position = position.value;
             this.Condition = true;
         }
 
